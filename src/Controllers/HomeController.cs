@@ -54,6 +54,7 @@ namespace newproject.Controllers
             return RedirectToAction("Index");
         }
 
+        [ValidateInput(false)]
         public ActionResult Check()
         {
             string a = Request["username"];
