@@ -9,7 +9,7 @@ fail=0
 t() { eval "$2" || { echo "FAIL: $1"; fail=1; }; }
 get() { curl -s "$S/Home/$@"; }
 to() { [ "$(curl -s -o /dev/null -w %{redirect_url} "$S/Home/$1" "${@:3}")" = $S$2 ]; }
-curl -so /dev/null --retry 60 --retry-connrefused --retry-delay 2 $S/
+curl -fso /dev/null --retry 60 --retry-all-errors --retry-delay 2 $S/
 t Index '[ $(curl -s $S/ | grep -c Cartpage) = 3 ]'
 t Cartpage 'get Cartpage -d "desc=Cap&price=10" | grep -q "value=\"Cap\""'
 t addtocart 'to addtocart / -d "desc=Shoes&price=50&size=L&qty=3"'
@@ -21,7 +21,7 @@ t Order 'get Order | grep -q email'
 t "empty Name" 'get finaladdress -d "Name=&Address=A&Phone=1&email=e" | grep -q "Name is Required"'
 t finaladdress 'get finaladdress -d "Name=Ann&Address=A&Phone=1&email=e" | grep -q finalorder/1'
 t finalorder 'to finalorder/1 / && ! get Cart | grep -q Delete'
-t GetOrder 'get GetOrder | grep -q "Shoes.*:1,.*Shirt.*:1,"'
+t GetOrder 'get GetOrder | grep -q "Shoes.*Aid\":1.*Shirt.*Aid\":1"'
 t GetAddress 'get GetAddress | grep -q ":\"Ann\""'
 t "empty cart" 'get Order | grep -q Cartpage'
 t Admin 'get Admin | grep -q Check'
