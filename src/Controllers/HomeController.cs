@@ -61,6 +61,7 @@ namespace newproject.Controllers
             string b = Request["pass"];
             if (a == "admin" && b == "<ADMIN_PASSWORD>")
             {
+                System.Web.Security.FormsAuthentication.SetAuthCookie(a, false);
                 return RedirectToAction("AdminHome");
             }
             else
@@ -77,6 +78,7 @@ namespace newproject.Controllers
 
         }
 
+        [Authorize]
         public ActionResult AdminHome()
         {
 
@@ -84,12 +86,14 @@ namespace newproject.Controllers
 
         }
 
+        [Authorize]
         public ActionResult delord()
         {
 
             List<TotalOrder> ll = db.TotalOrders.ToList();
             return View(ll);
         }
+        [Authorize]
         public JsonResult GetOrder()
         {
             List<TotalOrder> l = new List<TotalOrder>();
@@ -97,6 +101,7 @@ namespace newproject.Controllers
             return Json(l, JsonRequestBehavior.AllowGet);
         }
 
+        [Authorize]
         public JsonResult GetAddress()
         {
             List<AddressTable> l = new List<AddressTable>();
@@ -174,16 +179,17 @@ namespace newproject.Controllers
         public ActionResult Delete(int id = 0)
         {
             Cart c = db.Carts.Find(id);
-            db.Carts.Remove(c);
+            if (c != null) db.Carts.Remove(c);
             db.SaveChanges(); ;
             return RedirectToAction("Index");
         }
 
 
+        [Authorize]
         public ActionResult Del(int id = 0)
         {
             TotalOrder c = db.TotalOrders.Find(id);
-            db.TotalOrders.Remove(c);
+            if (c != null) db.TotalOrders.Remove(c);
             db.SaveChanges(); ;
             return RedirectToAction("delord");
         }
