@@ -96,16 +96,14 @@ namespace newproject.Controllers
         [Authorize]
         public JsonResult GetOrder()
         {
-            List<TotalOrder> l = new List<TotalOrder>();
-            l = dbb.getorder();
+            List<TotalOrder> l = dbb.getorder();
             return Json(l, JsonRequestBehavior.AllowGet);
         }
 
         [Authorize]
         public JsonResult GetAddress()
         {
-            List<AddressTable> l = new List<AddressTable>();
-            l = db.AddressTables.ToList();
+            List<AddressTable> l = db.AddressTables.ToList();
             return Json(l, JsonRequestBehavior.AllowGet); 
         }
 
